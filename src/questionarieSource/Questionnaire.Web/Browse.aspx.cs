@@ -86,6 +86,7 @@ namespace Qusetionnaire.Web
             currIndex.InnerText = (index + 1) + "/"+(maxIndex+1);
             ViewState["CurrIndex"] = index;
             ViewState["UserInfo"] = userinfo;
+            userId.Value = userinfo.UserId.ToString();
             ViewState["AnswerList"] = userinfo.UserAnswers.Select(p => p.OptionId).ToList().ConvertToString(",") ;
         }
     }

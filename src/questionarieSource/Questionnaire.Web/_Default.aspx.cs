@@ -39,7 +39,7 @@ namespace Qusetionnaire.Web
             decimal userId = userInfo.UserId;
             string answerStrs = answerStr.Value.Trim(new char[] {','});
             userAnswerService.SaveUserAnswer(answerStrs, userId);
-            RegisterStartupScript("jump", "<script type='text/javascript'>location.href='thanks.aspx'</script>");
+            RegisterStartupScript("jump", "<script type='text/javascript'>location.href='Thanks.aspx'</script>");
         }
 
         /// <summary>
