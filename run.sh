@@ -13,5 +13,4 @@ fastcgi-mono-server4 /applications=/:"$PWD/$site" /socket=tcp:127.0.0.1:9000 & p
 nginx -c "$PWD/nginx.conf" -g 'daemon off;' & pids="$pids $!"
 trap 'kill $pids' EXIT
 for i in {1..60}; do curl -sfo /dev/null http://127.0.0.1:8080/Browse.aspx && break; sleep 2; done
-echo "Questionnaire: http://127.0.0.1:8080/_Default.aspx  Answer sheets: http://127.0.0.1:8080/Browse.aspx"
 if [ "$1" = test ]; then dotnet test src/questionarieSource/Questionnaire.Web.Tests; else wait; fi

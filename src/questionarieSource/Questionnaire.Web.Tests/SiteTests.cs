@@ -24,9 +24,6 @@ namespace Questionnaire.Web.Tests
             return Regex.Match(html, "currIndex\">([^<]*)").Groups[1].Value;
         }
 
-        /// <summary>
-        /// 像浏览器一样提交问卷, 返回停在最后一张答卷上的Browse页
-        /// </summary>
         private string TakeQuestionnaire(string baseInfo, string answers)
         {
             var html = Post(client.DownloadString("_Default.aspx"), "btnBaseInfo", "baseInfo", baseInfo);
@@ -61,6 +58,7 @@ namespace Questionnaire.Web.Tests
             html = Post(html, "btnGo", "toIndex", "1");
             html = Post(html, "btnLast");
             html = Post(html, "btnGo", "toIndex", "0");
+            html = Post(html, "btnGo", "toIndex", "");
             Assert.Equal("1/" + count, Sheet(html));
         }
 
@@ -74,6 +72,8 @@ namespace Questionnaire.Web.Tests
             Assert.Equal(count + "/" + count, Sheet(html));
             Assert.Contains("Kept", html);
             Assert.Equal("1/" + count, Sheet(client.DownloadString("Browse.aspx")));
+            html = Post(Post(html, "btnGo", "toIndex", "1"), "btnDel");
+            Assert.Equal("1/" + (count - 1), Sheet(html));
         }
     }
 }

@@ -60,21 +60,25 @@ namespace Qusetionnaire.Web
 
         protected void btnGo_Click(object sender, EventArgs e)
         {
-            var index = int.Parse(toIndex.Text)-1;
-            if (index > maxIndex)
+            int.TryParse(toIndex.Text, out var index);
+            index--;
+            if (index < 0 || index > maxIndex)
                 return;
             GetAndSetViewState(index);
         }
 
         protected void btnDel_Click(object sender, EventArgs e)
         {
-            maxIndex = userAnswerService.DeleteAndReturnNewindex(int.Parse(userId.Value)) - 1;
+            int.TryParse(userId.Value, out var id);
+            maxIndex = userAnswerService.DeleteAndReturnNewindex(id) - 1;
             var index = (int)ViewState["CurrIndex"];
             if (index > 0)
             {
                 ViewState["CurrIndex"] = index - 1;
                 GetAndSetViewState(index-1);
             }
+            else
+                Response.Redirect("Browse.aspx");
         }
 
 
