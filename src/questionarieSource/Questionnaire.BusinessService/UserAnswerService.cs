@@ -13,7 +13,7 @@ namespace Questionnaire.BusinessService
         /// <summary>
         /// 返回剩余用户数
         /// </summary>
-        public int DeleteAndReturnNewindex(int userId)
+        public int DeleteAndReturnNewIndex(int userId)
         {
             return (int)Db.Query("DELETE FROM users WHERE id = @p0; SELECT count(*)::int FROM users", userId)[0][0];
         }

@@ -12,7 +12,7 @@ namespace Qusetionnaire.Web
     {
         private readonly UsersService userService;
 
-        private readonly QuestionService quesService;
+        private readonly QuestionService questionService;
 
         private readonly UserAnswerService userAnswerService;
 
@@ -21,7 +21,7 @@ namespace Qusetionnaire.Web
         public Browse()
         {
             userService = new UsersService();
-            quesService = new QuestionService();
+            questionService = new QuestionService();
             userAnswerService = new UserAnswerService();
         }
 
@@ -30,9 +30,9 @@ namespace Qusetionnaire.Web
             if (!IsPostBack)
             {
                 ViewState["CurrIndex"] = 1;
-                ViewState["Game"] = quesService.GetQuestions(QuestionCategory.Game);
-                ViewState["SNS"] = quesService.GetQuestions(QuestionCategory.SNS);
-                ViewState["Other"] = quesService.GetQuestions(QuestionCategory.Other);
+                ViewState["Game"] = questionService.GetQuestions(QuestionCategory.Game);
+                ViewState["SNS"] = questionService.GetQuestions(QuestionCategory.SNS);
+                ViewState["Other"] = questionService.GetQuestions(QuestionCategory.Other);
                 maxIndex = userService.GetCount()-1;
                 currIndex.InnerText = "1/"+(maxIndex+1);
                 GetAndSetViewState(0);
@@ -70,7 +70,7 @@ namespace Qusetionnaire.Web
         protected void btnDel_Click(object sender, EventArgs e)
         {
             int.TryParse(userId.Value, out var id);
-            maxIndex = userAnswerService.DeleteAndReturnNewindex(id) - 1;
+            maxIndex = userAnswerService.DeleteAndReturnNewIndex(id) - 1;
             var index = (int)ViewState["CurrIndex"];
             if (index > 0)
             {
