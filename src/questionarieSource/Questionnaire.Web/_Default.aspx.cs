@@ -36,9 +36,8 @@ namespace Qusetionnaire.Web
         protected void btnSubmit_Click(object sender, EventArgs e)
         {
             var userInfo = (Questionnaire.BusinessObjects.UserContract)ViewState["UserInfo"];
-            decimal userId = userInfo.UserId;
-            string answerStrs = answerStr.Value.Trim(new char[] {','});
-            userAnswerService.SaveUserAnswer(answerStrs, userId);
+            string answerStrs = answerStr.Value.Trim(',');
+            userAnswerService.SaveUserAnswer(answerStrs, userInfo.UserId);
             RegisterStartupScript("jump", "<script type='text/javascript'>location.href='Thanks.aspx'</script>");
         }
 
